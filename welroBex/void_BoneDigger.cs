@@ -19,7 +19,7 @@ public class void_BoneDigger : AbilityBehaviour
 
     public override bool RespondsToTurnEnd(bool playerTurnEnd)
     {
-        return base.Card.OpponentCard != playerTurnEnd;
+        return Card.OpponentCard != playerTurnEnd;
     }
 
     public override IEnumerator OnTurnEnd(bool playerTurnEnd)
@@ -31,16 +31,14 @@ public class void_BoneDigger : AbilityBehaviour
             yield return new WaitForSeconds(0.1f);
 
             Card.Anim.LightNegationEffect();
-            yield return base.PreSuccessfulTriggerSequence();
-            yield return ResourcesManager.Instance.AddBones(1, base.Card.Slot);
+            yield return PreSuccessfulTriggerSequence();
+            yield return ResourcesManager.Instance.AddBones(1, Card.Slot);
             yield return new WaitForSeconds(0.1f);
 
 
-            yield return base.LearnAbility(0.1f);
+            yield return LearnAbility(0.1f);
 
             ViewManager.Instance.Controller.LockState = ViewLockState.Locked;
-            yield break;
         }
-        yield break;
     }
 }
